@@ -19,8 +19,9 @@ public class RateMyApp : MonoBehaviour
 	void Start()
 	{
 		// Each time this component starts, the saved launch count goes up by one. The count is
-		// kept across restarts until a popup resets it.
+		// kept across restarts until a popup resets it. The first start saves the time the days count from.
 		PlayerPrefs.SetInt(msz_NumberOfStartsPrefName, PlayerPrefs.GetInt(msz_NumberOfStartsPrefName, 0) + 1);
+		PlayerPrefs.SetString(msz_LastPopupTimePrefName, PlayerPrefs.GetString(msz_LastPopupTimePrefName, System.DateTime.Now.ToString()));
 	}
 
 	void Update()
@@ -45,8 +46,8 @@ public class RateMyApp : MonoBehaviour
 	bool HasReachedNumberOfDays()
 	{
 		System.DateTime lo_TheTimeNow = System.DateTime.Now;
-		// With no saved time, the default is now. So the days rule cannot fire before the first
-		// popup has been shown.
+		// The days count from the first start, or from the last popup. With no saved time, the
+		// default is now.
 		string lo_LastPopupTimeString = PlayerPrefs.GetString(msz_LastPopupTimePrefName, lo_TheTimeNow.ToString());
 		System.DateTime lo_LastPopupTime = System.DateTime.Parse(lo_LastPopupTimeString);
 		

@@ -1,0 +1,7 @@
+package com.sellaria.PluginTest;
+
+public class PluginTestOutputer {
+    public String Output() {
+        return getClass().getSimpleName() + " - Output()";
+    }
+}
