@@ -1,4 +1,4 @@
-# Builds the scripts as Unity does for Android, with the stand-ins in stubs/.
+# Builds the scripts for Android, with the stand-ins in stubs/.
 MCS = mcs -define:UNITY_ANDROID -nowarn:414
 PRELOAD = LD_PRELOAD=$(CURDIR)/build/libMoreGames.so
 

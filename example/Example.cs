@@ -28,7 +28,7 @@ public static class Example
             var rating = new RateMyApp();
             rating.SendMessage("Start");
             bool ask = rating.IsTimeToAskForRating();
-            Debug.Log("Start " + start + ", ask for a rating: " + ask);
+            Debug.Log("Start " + start + ", ask: " + ask);
             if (ask)
             {
                 rating.ShowRatingPopup("Rate us", "Enjoying the game?", "Yes", "No", "Later");

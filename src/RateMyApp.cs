@@ -33,9 +33,9 @@ public class RateMyApp : MonoBehaviour
 	#region Core Functions
 	public bool IsTimeToAskForRating()
 	{
-		// Either rule alone is enough. With the defaults, that means after 5 starts or after 7
-		// days.
-		return HasReachedNumberOfDays() || HasReachedNumberOfStarts();
+		// Either rule alone is enough, unless the user answered Yes or No. With the defaults, that
+		// means after 5 starts or after 7 days.
+		return PlayerPrefs.GetInt("AskForRating", 1) == 1 && (HasReachedNumberOfDays() || HasReachedNumberOfStarts());
 	}
 	
 	bool HasReachedNumberOfStarts()

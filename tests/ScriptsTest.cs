@@ -80,6 +80,8 @@ public class ScriptsTest
         Assert.IsNotNull(PlayerPrefs.GetString("RateMyApp_LastPopupTime", null));
         PlayerPrefs.SetString("RateMyApp_LastPopupTime", System.DateTime.Now.AddDays(-rating.ms_NumberOfDays).ToString());
         Assert.IsTrue(rating.IsTimeToAskForRating());
+        rating.OnClick("No");
+        Assert.IsFalse(rating.IsTimeToAskForRating());
     }
 
     [Test]
