@@ -14,8 +14,7 @@ public class PluginTestScript : MonoBehaviour
         // Creates the Java object by class name; AndroidJavaObject only works when running on an
         // Android device.
         PluginJavaInstance = new AndroidJavaObject("com.sellaria.PluginTest.PluginTestOutputer");
-        string ls_Output = PluginJavaInstance.Call<string>("Output");
-        Debug.Log(ls_Output);
+        Debug.Log(PluginJavaInstance.Call<string>("Output"));
 
         Debug.Log("PluginTestScript - Finished()");
     }

@@ -48,8 +48,7 @@ public class RateMyApp : MonoBehaviour
 		System.DateTime lo_TheTimeNow = System.DateTime.Now;
 		// The days count from the first start, or from the last popup. With no saved time, the
 		// default is now.
-		string lo_LastPopupTimeString = PlayerPrefs.GetString(msz_LastPopupTimePrefName, lo_TheTimeNow.ToString());
-		System.DateTime lo_LastPopupTime = System.DateTime.Parse(lo_LastPopupTimeString);
+		System.DateTime lo_LastPopupTime = System.DateTime.Parse(PlayerPrefs.GetString(msz_LastPopupTimePrefName, lo_TheTimeNow.ToString()));
 		
 		return (mb_RateAfterNumberOfDays && lo_TheTimeNow.Subtract(lo_LastPopupTime).TotalDays >= ms_NumberOfDays);
 	}
