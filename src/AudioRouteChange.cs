@@ -7,7 +7,7 @@ public class AudioRouteChange : UnityEngine.MonoBehaviour
     public AudioRouteChangeDelegate mo_OnAudioDevicePluggedInMethod;
     public AudioRouteChangeDelegate mo_OnAudioDeviceUnpluggedMethod;
 
-    AndroidJavaObject	mHeadhoneReceiver;
+    AndroidJavaObject	mHeadphoneReceiver;
 
     void Start()
     {
@@ -18,12 +18,12 @@ public class AudioRouteChange : UnityEngine.MonoBehaviour
         AndroidJavaObject Activity = UnityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 
         UnityEngine.Debug.Log("AudioRouteChange - creating 'HeadphoneBroadcastReceiver' instance");
-        mHeadhoneReceiver = new AndroidJavaObject("com.sellaria.headphonedetection.HeadphoneBroadcastReceiver");
+        mHeadphoneReceiver = new AndroidJavaObject("com.sellaria.headphonedetection.HeadphoneBroadcastReceiver");
         
-        UnityEngine.Debug.Log("AudioRouteChange - registering with 'RegisterReceive'");
+        UnityEngine.Debug.Log("AudioRouteChange - registering with 'RegisterReceiver'");
         // The receiver gets this GameObject's name and the two handler names as strings, so
         // renaming the object or either handler below stops the callbacks from arriving.
-        mHeadhoneReceiver.Call("RegisterReceiver", Activity, name, "OnAudioDevicePluggedIn", "OnAudioDeviceUnplugged");   
+        mHeadphoneReceiver.Call("RegisterReceiver", Activity, name, "OnAudioDevicePluggedIn", "OnAudioDeviceUnplugged");   
     }
 
     void Update()
@@ -33,12 +33,12 @@ public class AudioRouteChange : UnityEngine.MonoBehaviour
     void OnDestroy()
     {
         // The receiver is null if Start never ran or failed before creating it.
-        if (mHeadhoneReceiver != null)
+        if (mHeadphoneReceiver != null)
         {
             AndroidJavaClass UnityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
             AndroidJavaObject Activity = UnityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 
-            mHeadhoneReceiver.Call("UnregisterReceiver", Activity);
+            mHeadphoneReceiver.Call("UnregisterReceiver", Activity);
         }
     }
 

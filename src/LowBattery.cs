@@ -10,12 +10,12 @@ public class LowBattery : MonoBehaviour
   private void Start()
   {
     AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-    AndroidJavaObject currentActitvity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+    AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 
     mLowBatteryReceiver = new AndroidJavaObject("com.sellaria.lowbatterydetection.LowBatteryBroadcastReceiver");
     // The receiver gets this object's name and this method name as strings, so renaming either
     // must be matched here.
-    mLowBatteryReceiver.Call("RegisterReceiver", currentActitvity, name, "OnLowBattery");
+    mLowBatteryReceiver.Call("RegisterReceiver", currentActivity, name, "OnLowBattery");
   }
 
   private void Update()
@@ -29,8 +29,8 @@ public class LowBattery : MonoBehaviour
     if(mLowBatteryReceiver != null)
     {
       AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-      AndroidJavaObject currentActitvity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
-      mLowBatteryReceiver.Call("UnregisterReceiver", currentActitvity);
+      AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+      mLowBatteryReceiver.Call("UnregisterReceiver", currentActivity);
     }
   }
 
